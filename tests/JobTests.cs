@@ -11,6 +11,24 @@ namespace Tests
 	public class JobTests
 	{
 		[Fact]
+		public void ConfigurationResolvesTheDesignerSettings()
+		{
+			ResolverManager resolverManager = new ResolverManager();
+			DestinationRuleContext_ea3d63566753465cacd58a680ad4d8fb.DestinationRuleConfiguration destination = new DestinationRuleContext_ea3d63566753465cacd58a680ad4d8fb(new DestinationRuleContext(), resolverManager).Configuration;
+			LineRuleContext_1ac3fff3ecf042789daf4b9f6c92df8b.LineRuleConfiguration line = new LineRuleContext_1ac3fff3ecf042789daf4b9f6c92df8b(new LineRuleContext(), resolverManager).Configuration;
+
+			Assert.Equal(0, destination.Slots);
+			Assert.False(destination.SingleInstance);
+			Assert.Equal(0, destination.SetCount);
+			Assert.False(destination.DynamicQueues);
+			Assert.True(destination.ResolveQueuesToUsers);
+			Assert.False(destination.DynamicSlots);
+			Assert.IsType<string[]>(destination.SlotInstanceData);
+			Assert.Empty(destination.SlotInstanceData);
+			Assert.True(line.Rule);
+		}
+
+		[Fact]
 		public void EventItemContextHandsActivityNamesToTheServer()
 		{
 			ServerEventContext context = new ServerEventContext();
