@@ -127,8 +127,7 @@ namespace Project_09055ac528ac452ab30ed23e3a6f8b76
 					// The resolver XML is read on every access and nothing is cached, so each read
 					// is a fresh lookup. The unboxing cast to int throws InvalidCastException if
 					// the resolver yields null or a value of another type.
-					int val = (int)_context.ResolverManager.GetValue(@"<Resolver id=""106C5886-18B1-4c09-BEB3-6F7342669D18"" valueType=""System.Int32, mscorlib, Version=2.0.0.0, Culture=neutral, PublicKeyToken=b77a5c561934e089"" canRead=""True"" canWrite=""True"">&lt;ContextData&gt;&lt;ContextDataPart&gt;&amp;lt;Resolver id=""106C5886-18B1-4c09-BEB3-6F7342669D18"" valueType=""System.String, mscorlib, Version=2.0.0.0, Culture=neutral, PublicKeyToken=b77a5c561934e089"" canRead=""True"" canWrite=""True""&amp;gt;&amp;amp;lt;ContextData /&amp;amp;gt;&amp;lt;/Resolver&amp;gt;&lt;/ContextDataPart&gt;&lt;/ContextData&gt;</Resolver>");
-					return val;
+					return (int)_context.ResolverManager.GetValue(@"<Resolver id=""106C5886-18B1-4c09-BEB3-6F7342669D18"" valueType=""System.Int32, mscorlib, Version=2.0.0.0, Culture=neutral, PublicKeyToken=b77a5c561934e089"" canRead=""True"" canWrite=""True"">&lt;ContextData&gt;&lt;ContextDataPart&gt;&amp;lt;Resolver id=""106C5886-18B1-4c09-BEB3-6F7342669D18"" valueType=""System.String, mscorlib, Version=2.0.0.0, Culture=neutral, PublicKeyToken=b77a5c561934e089"" canRead=""True"" canWrite=""True""&amp;gt;&amp;amp;lt;ContextData /&amp;amp;gt;&amp;lt;/Resolver&amp;gt;&lt;/ContextDataPart&gt;&lt;/ContextData&gt;</Resolver>");
 				}
 			}
 
@@ -141,8 +140,7 @@ namespace Project_09055ac528ac452ab30ed23e3a6f8b76
 				{
 					// Unboxing to bool throws if the resolver returns null; the nested resolver
 					// carries the literal False as its inner value.
-					bool val = (bool)_context.ResolverManager.GetValue(@"<Resolver id=""106C5886-18B1-4c09-BEB3-6F7342669D18"" valueType=""System.Boolean, mscorlib, Version=2.0.0.0, Culture=neutral, PublicKeyToken=b77a5c561934e089"" canRead=""True"" canWrite=""True"">&lt;ContextData&gt;&lt;ContextDataPart&gt;&amp;lt;Resolver id=""103F7A63-4B27-4e64-8283-630D4D352EEE"" valueType=""System.Boolean, mscorlib, Version=2.0.0.0, Culture=neutral, PublicKeyToken=b77a5c561934e089"" canRead=""True"" canWrite=""True""&amp;gt;False&amp;lt;/Resolver&amp;gt;&lt;/ContextDataPart&gt;&lt;/ContextData&gt;</Resolver>");
-					return val;
+					return (bool)_context.ResolverManager.GetValue(@"<Resolver id=""106C5886-18B1-4c09-BEB3-6F7342669D18"" valueType=""System.Boolean, mscorlib, Version=2.0.0.0, Culture=neutral, PublicKeyToken=b77a5c561934e089"" canRead=""True"" canWrite=""True"">&lt;ContextData&gt;&lt;ContextDataPart&gt;&amp;lt;Resolver id=""103F7A63-4B27-4e64-8283-630D4D352EEE"" valueType=""System.Boolean, mscorlib, Version=2.0.0.0, Culture=neutral, PublicKeyToken=b77a5c561934e089"" canRead=""True"" canWrite=""True""&amp;gt;False&amp;lt;/Resolver&amp;gt;&lt;/ContextDataPart&gt;&lt;/ContextData&gt;</Resolver>");
 				}
 			}
 
@@ -155,8 +153,7 @@ namespace Project_09055ac528ac452ab30ed23e3a6f8b76
 				{
 					// The nested resolver holds the literal 0; the cast to int throws on null or
 					// on a boxed type other than Int32.
-					int val = (int)_context.ResolverManager.GetValue(@"<Resolver id=""106C5886-18B1-4c09-BEB3-6F7342669D18"" valueType=""System.Int32, mscorlib, Version=2.0.0.0, Culture=neutral, PublicKeyToken=b77a5c561934e089"" canRead=""True"" canWrite=""True"">&lt;ContextData&gt;&lt;ContextDataPart&gt;&amp;lt;Resolver id=""103F7A63-4B27-4e64-8283-630D4D352EEE"" valueType=""System.Int32, mscorlib, Version=2.0.0.0, Culture=neutral, PublicKeyToken=b77a5c561934e089"" canRead=""True"" canWrite=""True""&amp;gt;0&amp;lt;/Resolver&amp;gt;&lt;/ContextDataPart&gt;&lt;/ContextData&gt;</Resolver>");
-					return val;
+					return (int)_context.ResolverManager.GetValue(@"<Resolver id=""106C5886-18B1-4c09-BEB3-6F7342669D18"" valueType=""System.Int32, mscorlib, Version=2.0.0.0, Culture=neutral, PublicKeyToken=b77a5c561934e089"" canRead=""True"" canWrite=""True"">&lt;ContextData&gt;&lt;ContextDataPart&gt;&amp;lt;Resolver id=""103F7A63-4B27-4e64-8283-630D4D352EEE"" valueType=""System.Int32, mscorlib, Version=2.0.0.0, Culture=neutral, PublicKeyToken=b77a5c561934e089"" canRead=""True"" canWrite=""True""&amp;gt;0&amp;lt;/Resolver&amp;gt;&lt;/ContextDataPart&gt;&lt;/ContextData&gt;</Resolver>");
 				}
 			}
 
@@ -167,8 +164,7 @@ namespace Project_09055ac528ac452ab30ed23e3a6f8b76
 			{
 				get
 				{
-					bool val = (bool)_context.ResolverManager.GetValue(@"<Resolver id=""106C5886-18B1-4c09-BEB3-6F7342669D18"" valueType=""System.Boolean, mscorlib, Version=2.0.0.0, Culture=neutral, PublicKeyToken=b77a5c561934e089"" canRead=""True"" canWrite=""True"">&lt;ContextData&gt;&lt;ContextDataPart&gt;&amp;lt;Resolver id=""103F7A63-4B27-4e64-8283-630D4D352EEE"" valueType=""System.Boolean, mscorlib, Version=2.0.0.0, Culture=neutral, PublicKeyToken=b77a5c561934e089"" canRead=""True"" canWrite=""True""&amp;gt;False&amp;lt;/Resolver&amp;gt;&lt;/ContextDataPart&gt;&lt;/ContextData&gt;</Resolver>");
-					return val;
+					return (bool)_context.ResolverManager.GetValue(@"<Resolver id=""106C5886-18B1-4c09-BEB3-6F7342669D18"" valueType=""System.Boolean, mscorlib, Version=2.0.0.0, Culture=neutral, PublicKeyToken=b77a5c561934e089"" canRead=""True"" canWrite=""True"">&lt;ContextData&gt;&lt;ContextDataPart&gt;&amp;lt;Resolver id=""103F7A63-4B27-4e64-8283-630D4D352EEE"" valueType=""System.Boolean, mscorlib, Version=2.0.0.0, Culture=neutral, PublicKeyToken=b77a5c561934e089"" canRead=""True"" canWrite=""True""&amp;gt;False&amp;lt;/Resolver&amp;gt;&lt;/ContextDataPart&gt;&lt;/ContextData&gt;</Resolver>");
 				}
 			}
 
@@ -181,8 +177,7 @@ namespace Project_09055ac528ac452ab30ed23e3a6f8b76
 				{
 					// Unlike the other boolean settings, the nested resolver here holds the
 					// literal True.
-					bool val = (bool)_context.ResolverManager.GetValue(@"<Resolver id=""106C5886-18B1-4c09-BEB3-6F7342669D18"" valueType=""System.Boolean, mscorlib, Version=2.0.0.0, Culture=neutral, PublicKeyToken=b77a5c561934e089"" canRead=""True"" canWrite=""True"">&lt;ContextData&gt;&lt;ContextDataPart&gt;&amp;lt;Resolver id=""103F7A63-4B27-4e64-8283-630D4D352EEE"" valueType=""System.Boolean, mscorlib, Version=2.0.0.0, Culture=neutral, PublicKeyToken=b77a5c561934e089"" canRead=""True"" canWrite=""True""&amp;gt;True&amp;lt;/Resolver&amp;gt;&lt;/ContextDataPart&gt;&lt;/ContextData&gt;</Resolver>");
-					return val;
+					return (bool)_context.ResolverManager.GetValue(@"<Resolver id=""106C5886-18B1-4c09-BEB3-6F7342669D18"" valueType=""System.Boolean, mscorlib, Version=2.0.0.0, Culture=neutral, PublicKeyToken=b77a5c561934e089"" canRead=""True"" canWrite=""True"">&lt;ContextData&gt;&lt;ContextDataPart&gt;&amp;lt;Resolver id=""103F7A63-4B27-4e64-8283-630D4D352EEE"" valueType=""System.Boolean, mscorlib, Version=2.0.0.0, Culture=neutral, PublicKeyToken=b77a5c561934e089"" canRead=""True"" canWrite=""True""&amp;gt;True&amp;lt;/Resolver&amp;gt;&lt;/ContextDataPart&gt;&lt;/ContextData&gt;</Resolver>");
 				}
 			}
 
@@ -193,8 +188,7 @@ namespace Project_09055ac528ac452ab30ed23e3a6f8b76
 			{
 				get
 				{
-					bool val = (bool)_context.ResolverManager.GetValue(@"<Resolver id=""106C5886-18B1-4c09-BEB3-6F7342669D18"" valueType=""System.Boolean, mscorlib, Version=2.0.0.0, Culture=neutral, PublicKeyToken=b77a5c561934e089"" canRead=""True"" canWrite=""True"">&lt;ContextData&gt;&lt;ContextDataPart&gt;&amp;lt;Resolver id=""103F7A63-4B27-4e64-8283-630D4D352EEE"" valueType=""System.Boolean, mscorlib, Version=2.0.0.0, Culture=neutral, PublicKeyToken=b77a5c561934e089"" canRead=""True"" canWrite=""True""&amp;gt;False&amp;lt;/Resolver&amp;gt;&lt;/ContextDataPart&gt;&lt;/ContextData&gt;</Resolver>");
-					return val;
+					return (bool)_context.ResolverManager.GetValue(@"<Resolver id=""106C5886-18B1-4c09-BEB3-6F7342669D18"" valueType=""System.Boolean, mscorlib, Version=2.0.0.0, Culture=neutral, PublicKeyToken=b77a5c561934e089"" canRead=""True"" canWrite=""True"">&lt;ContextData&gt;&lt;ContextDataPart&gt;&amp;lt;Resolver id=""103F7A63-4B27-4e64-8283-630D4D352EEE"" valueType=""System.Boolean, mscorlib, Version=2.0.0.0, Culture=neutral, PublicKeyToken=b77a5c561934e089"" canRead=""True"" canWrite=""True""&amp;gt;False&amp;lt;/Resolver&amp;gt;&lt;/ContextDataPart&gt;&lt;/ContextData&gt;</Resolver>");
 				}
 			}
 
@@ -208,8 +202,7 @@ namespace Project_09055ac528ac452ab30ed23e3a6f8b76
 					// The resolver is declared as a single-dimensional string list with empty
 					// context data, so the cast to string[] succeeds on null but throws if the
 					// list comes back as another collection type.
-					string[] val = (string[])_context.ResolverManager.GetValue(@"<Resolver id=""106C5886-18B1-4c09-BEB3-6F7342669D18"" valueType=""System.String, mscorlib, Version=2.0.0.0, Culture=neutral, PublicKeyToken=b77a5c561934e089"" isList=""True"" listType=""SingleDimensional"" canRead=""True"" canWrite=""True"">&lt;ContextData /&gt;</Resolver>");
-					return val;
+					return (string[])_context.ResolverManager.GetValue(@"<Resolver id=""106C5886-18B1-4c09-BEB3-6F7342669D18"" valueType=""System.String, mscorlib, Version=2.0.0.0, Culture=neutral, PublicKeyToken=b77a5c561934e089"" isList=""True"" listType=""SingleDimensional"" canRead=""True"" canWrite=""True"">&lt;ContextData /&gt;</Resolver>");
 				}
 			}
 
@@ -405,11 +398,10 @@ namespace Project_09055ac528ac452ab30ed23e3a6f8b76
 			{
 				get
 				{
-				// The inner resolver is typed as a string holding lowercase true, while the outer
-				// one is typed Boolean; the cast to bool throws if the resolver hands back the
-				// string itself rather than a converted Boolean.
-				bool val = (bool)_context.ResolverManager.GetValue(@"<Resolver id=""106C5886-18B1-4c09-BEB3-6F7342669D18"" valueType=""System.Boolean, mscorlib, Version=2.0.0.0, Culture=neutral, PublicKeyToken=b77a5c561934e089"" canRead=""True"" canWrite=""True"">&lt;ContextData&gt;&lt;ContextDataPart&gt;&amp;lt;Resolver id=""103F7A63-4B27-4e64-8283-630D4D352EEE"" valueType=""System.String, mscorlib, Version=2.0.0.0, Culture=neutral, PublicKeyToken=b77a5c561934e089"" canRead=""True"" canWrite=""True""&amp;gt;true&amp;lt;/Resolver&amp;gt;&lt;/ContextDataPart&gt;&lt;/ContextData&gt;</Resolver>");
-					return val;
+					// The inner resolver is typed as a string holding lowercase true, while the outer
+					// one is typed Boolean; the cast to bool throws if the resolver hands back the
+					// string itself rather than a converted Boolean.
+					return (bool)_context.ResolverManager.GetValue(@"<Resolver id=""106C5886-18B1-4c09-BEB3-6F7342669D18"" valueType=""System.Boolean, mscorlib, Version=2.0.0.0, Culture=neutral, PublicKeyToken=b77a5c561934e089"" canRead=""True"" canWrite=""True"">&lt;ContextData&gt;&lt;ContextDataPart&gt;&amp;lt;Resolver id=""103F7A63-4B27-4e64-8283-630D4D352EEE"" valueType=""System.String, mscorlib, Version=2.0.0.0, Culture=neutral, PublicKeyToken=b77a5c561934e089"" canRead=""True"" canWrite=""True""&amp;gt;true&amp;lt;/Resolver&amp;gt;&lt;/ContextDataPart&gt;&lt;/ContextData&gt;</Resolver>");
 				}
 			}
 
