@@ -22,8 +22,8 @@ namespace Project_09055ac528ac452ab30ed23e3a6f8b76
 		}
 
 		/// <summary>
-		/// Leaves every field null; any property read on an instance built this way throws
-		/// NullReferenceException.
+		/// Leaves every field null; on an instance built this way, any property that reads the
+		/// server context, and any setting of Configuration, throws NullReferenceException.
 		/// </summary>
 		public DestinationRuleContext_ea3d63566753465cacd58a680ad4d8fb()
 		{
@@ -229,8 +229,8 @@ namespace Project_09055ac528ac452ab30ed23e3a6f8b76
 		}
 
 		/// <summary>
-		/// Leaves the server context null; every property and GotoActivity or ExpireActivity then
-		/// throws NullReferenceException.
+		/// Leaves the server context null; every property that reads it, and GotoActivity or
+		/// ExpireActivity, then throws NullReferenceException.
 		/// </summary>
 		public EventItemContext_6fdad68802a6419c82d99037215bb9d8()
 		{
